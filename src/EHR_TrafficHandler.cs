@@ -7,6 +7,7 @@ using CIA_CSS;
 using System.Windows.Forms;
 using System.Xml;
 using SelmeLin.BEHCVC32Client;
+using Exception = System.Exception;
 
 
 

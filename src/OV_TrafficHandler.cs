@@ -12,6 +12,7 @@ using System.Xml;
 
 using CIA_CSS;
 using SelmeLin.BEHCVC32Client;
+using Exception = System.Exception;
 
 
 

@@ -262,6 +262,463 @@ namespace SelmeLin.BEHCVC32Client {
         void EndLogDocumentAccess(System.IAsyncResult result);
     }
 
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://service.document.bramelio.org/")]
+    public partial class DocumentInformation {
+        
+        private string documentIdField;
+        
+        private string dFNField;
+        
+        private string descriptionField;
+        
+        private string displayPayloadSizeField;
+        
+        private string numberOfPayloadLinesField;
+        
+        private DocumentClassificationType documentClassficiationField;
+        
+        private DocumentType documentTypeField;
+        
+        private System.DateTime timestampField;
+        
+        private string uRLField;
+        
+        private string displayDateRangeField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=0)]
+        public string DocumentId {
+            get {
+                return this.documentIdField;
+            }
+            set {
+                this.documentIdField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=1)]
+        public string DFN {
+            get {
+                return this.dFNField;
+            }
+            set {
+                this.dFNField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=2)]
+        public string Description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=3)]
+        public string DisplayPayloadSize {
+            get {
+                return this.displayPayloadSizeField;
+            }
+            set {
+                this.displayPayloadSizeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=4)]
+        public string NumberOfPayloadLines {
+            get {
+                return this.numberOfPayloadLinesField;
+            }
+            set {
+                this.numberOfPayloadLinesField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=5)]
+        public DocumentClassificationType DocumentClassficiation {
+            get {
+                return this.documentClassficiationField;
+            }
+            set {
+                this.documentClassficiationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=6)]
+        public DocumentType DocumentType {
+            get {
+                return this.documentTypeField;
+            }
+            set {
+                this.documentTypeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=7)]
+        public System.DateTime Timestamp {
+            get {
+                return this.timestampField;
+            }
+            set {
+                this.timestampField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=8)]
+        public string URL {
+            get {
+                return this.uRLField;
+            }
+            set {
+                this.uRLField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=9)]
+        public string DisplayDateRange {
+            get {
+                return this.displayDateRangeField;
+            }
+            set {
+                this.displayDateRangeField = value;
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="LogDocumentAccess", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class LogDocumentAccess {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=0)]
+        public DocumentOutputFormat DocumentFormat;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=1)]
+        public string DocumentId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=2)]
+        public string DFN;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=3)]
+        public DocumentOutputDestination DocumentDestination;
+        
+        public LogDocumentAccess() {
+        }
+        
+        public LogDocumentAccess(DocumentOutputFormat DocumentFormat, string DocumentId, string DFN, DocumentOutputDestination DocumentDestination) {
+            this.DocumentFormat = DocumentFormat;
+            this.DocumentId = DocumentId;
+            this.DFN = DFN;
+            this.DocumentDestination = DocumentDestination;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="LoginWithToken", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class LoginWithTokenRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=0)]
+        public string token;
+        
+        public LoginWithTokenRequest() {
+        }
+        
+        public LoginWithTokenRequest(string token) {
+            this.token = token;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="LoginWithTokenResponse", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class LoginWithTokenResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=0)]
+        public bool @return;
+        
+        public LoginWithTokenResponse() {
+        }
+        
+        public LoginWithTokenResponse(bool @return) {
+            this.@return = @return;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetDocumentsForPatient", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class GetDocumentsForPatientRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=0)]
+        public string patientId;
+        
+        public GetDocumentsForPatientRequest() {
+        }
+        
+        public GetDocumentsForPatientRequest(string patientId) {
+            this.patientId = patientId;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetDocumentsForPatientResponse", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class GetDocumentsForPatientResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=0)]
+        public DocumentInformation[] @return;
+        
+        public GetDocumentsForPatientResponse() {
+        }
+        
+        public GetDocumentsForPatientResponse(DocumentInformation[] @return) {
+            this.@return = @return;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetDocumentById", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class GetDocumentByIdRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=0)]
+        public string docId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=1)]
+        public CompressionOption compression;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=2)]
+        public bool escapeXml;
+        
+        public GetDocumentByIdRequest() {
+        }
+        
+        public GetDocumentByIdRequest(string docId, CompressionOption compression, bool escapeXml) {
+            this.docId = docId;
+            this.compression = compression;
+            this.escapeXml = escapeXml;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetDocumentByIdResponse", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class GetDocumentByIdResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=0)]
+        public byte[] @return;
+        
+        public GetDocumentByIdResponse() {
+        }
+        
+        public GetDocumentByIdResponse(byte[] @return) {
+            this.@return = @return;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GenerateFullDocument", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class GenerateFullDocumentRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=0)]
+        public string patientId;
+        
+        public GenerateFullDocumentRequest() {
+        }
+        
+        public GenerateFullDocumentRequest(string patientId) {
+            this.patientId = patientId;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GenerateFullDocumentResponse", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class GenerateFullDocumentResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=0)]
+        public DocumentInformation @return;
+        
+        public GenerateFullDocumentResponse() {
+        }
+        
+        public GenerateFullDocumentResponse(DocumentInformation @return) {
+            this.@return = @return;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GenerateInternalDocument", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class GenerateInternalDocumentRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=0)]
+        public string patientId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=1)]
+        public System.DateTime from;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=2)]
+        public System.DateTime to;
+        
+        public GenerateInternalDocumentRequest() {
+        }
+        
+        public GenerateInternalDocumentRequest(string patientId, System.DateTime from, System.DateTime to) {
+            this.patientId = patientId;
+            this.from = from;
+            this.to = to;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GenerateInternalDocumentResponse", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class GenerateInternalDocumentResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=0)]
+        public DocumentInformation @return;
+        
+        public GenerateInternalDocumentResponse() {
+        }
+        
+        public GenerateInternalDocumentResponse(DocumentInformation @return) {
+            this.@return = @return;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SaveExternalDocument", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class SaveExternalDocumentRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=0)]
+        public string patientId;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=1)]
+        public string note;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=2)]
+        public DocumentType docType;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=3)]
+        public System.DateTime begin;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=4)]
+        public System.DateTime end;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=5)]
+        public byte[] content;
+        
+        public SaveExternalDocumentRequest() {
+        }
+        
+        public SaveExternalDocumentRequest(string patientId, string note, DocumentType docType, System.DateTime begin, System.DateTime end, byte[] content) {
+            this.patientId = patientId;
+            this.note = note;
+            this.docType = docType;
+            this.begin = begin;
+            this.end = end;
+            this.content = content;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="SaveExternalDocumentResponse", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class SaveExternalDocumentResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://service.document.bramelio.org/", Order=0)]
+        public DocumentInformation @return;
+        
+        public SaveExternalDocumentResponse() {
+        }
+        
+        public SaveExternalDocumentResponse(DocumentInformation @return) {
+            this.@return = @return;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="init", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class initRequest {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="initResponse", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class initResponse {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="Logout", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class Logout {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetVersionInfo", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class GetVersionInfoRequest {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetVersionInfoResponse", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class GetVersionInfoResponse {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="LoginWithAV", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class LoginWithAVRequest {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="LoginWithAVResponse", WrapperNamespace="http://service.document.bramelio.org/", IsWrapped=true)]
+    public partial class LoginWithAVResponse {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://service.document.bramelio.org/")]
+    public partial class Exception {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://service.document.bramelio.org/")]
+    public partial class IOException {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://service.document.bramelio.org/")]
+    public partial class AuthenticationServiceException {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://service.document.bramelio.org/")]
+    public partial class DocumentRepositoryException {
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    public interface DocumentRepositoryServiceChannel : SelmeLin.BEHCVC32Client.DocumentRepositoryService, System.ServiceModel.IClientChannel {
+    }
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://service.document.bramelio.org/")]
