@@ -171,8 +171,7 @@ namespace SelmeLin
                 {
                     if (channelFactory != null)
                     {
-                        channelFactory.Close();
-                        ((IDisposable)channelFactory).Dispose();
+                        channelFactory.Close();     // Close disposes it; under Mono a second close (Dispose) throws
                     }
                 }
             }

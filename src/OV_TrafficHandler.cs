@@ -333,6 +333,7 @@ namespace SelmeLin
 
                             des.Key = Encoding.ASCII.GetBytes(docId.Substring(0, lftIdx).PadRight(8, '*')); // pw must be 8 chrs requires
                             des.IV  = Encoding.ASCII.GetBytes(docId.Substring(lftIdx, rgtCnt).PadRight(8, '*'));
+                            byte[] desKey = des.Key, desIV = des.IV;     // each file gets its own encryptor from these
 
                             encryptor = des.CreateEncryptor();
                             try
@@ -405,6 +406,8 @@ namespace SelmeLin
                                     ms.Read(content, 0, (int)ms.Length);
      
                                     fp = new FileStream(@"C:\c32\S" + BRIRITOR32Traffic.gSession.SessionID.ToString() + "_" + docId + ".html", FileMode.Create, FileAccess.Write);
+                                    encryptor.Dispose();
+                                    encryptor = new DESCryptoServiceProvider().CreateEncryptor(desKey, desIV);
                                     cs = new CryptoStream(fp, encryptor, CryptoStreamMode.Write);
                                     cs.Write(content, 0, content.Length);
                                 }
@@ -471,6 +474,8 @@ namespace SelmeLin
                                     ms.Read(content, 0, (int)ms.Length);
 
                                     fp = new FileStream(@"C:\c32\S" + BRIRITOR32Traffic.gSession.SessionID.ToString() + "_Xml-" + docId + ".html", FileMode.Create, FileAccess.Write);
+                                    encryptor.Dispose();
+                                    encryptor = new DESCryptoServiceProvider().CreateEncryptor(desKey, desIV);
                                     cs = new CryptoStream(fp, encryptor, CryptoStreamMode.Write);
                                     cs.Write(content, 0, content.Length);
                                 }
