@@ -113,7 +113,7 @@ namespace DocumentRepository
         public SaveExternalDocumentResponse SaveExternalDocument(SaveExternalDocumentRequest request)
         {
             return new SaveExternalDocumentResponse(Keep(request.patientId, request.note, DocumentClassificationType.EXTERNAL, request.docType,
-                                                          request.content, request.begin.ToShortDateString() + " - " + request.end.ToShortDateString()));
+                                                          request.content, null));
         }
 
         public void LogDocumentAccess(LogDocumentAccess request)
