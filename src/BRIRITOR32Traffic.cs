@@ -121,6 +121,17 @@ namespace SelmeLin
             itf.ShowDocumentAccess(docInfo);
         }
 
+        /// <summary>
+        /// Close a channel or channel factory, or abort it when a communication error has left it faulted: Close would throw.
+        /// </summary>
+        private static void CloseOrAbort(ICommunicationObject channel)
+        {
+            if (CommunicationState.Faulted == channel.State)
+                channel.Abort();
+            else
+                channel.Close();
+        }
+
         #region IDisposable Members
         /// <summary>
         /// Implement the IDisposable interface

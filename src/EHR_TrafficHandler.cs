@@ -112,7 +112,7 @@ namespace SelmeLin
                         }
                         catch (FaultException ex)
                         {
-                            MessageBox.Show(string.Format("Reason:{0}. Message: {1}.", ex.Reason, ex.Source),
+                            MessageBox.Show(string.Format("Reason:{0}. Message: {1}.", ex.Reason, ex.Message),
                                                           "GARRALIN C32 Web Service Fault Exception for " + url,
                                                           MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -171,7 +171,7 @@ namespace SelmeLin
                 {
                     if (channelFactory != null)
                     {
-                        channelFactory.Close();     // Close disposes it; under Mono a second close (Dispose) throws
+                        CloseOrAbort(channelFactory);     // Close or Abort disposes it; under Mono a second close (Dispose) throws
                     }
                 }
             }

@@ -147,8 +147,8 @@ namespace SelmeLin
                 finally
                 {
                     // Terminate the session - added for .NET version change
-                    proxy.Close();
-                    channelFactory.Close();
+                    CloseOrAbort(proxy);
+                    CloseOrAbort(channelFactory);
                 }
                 return WebResult;
             }
@@ -187,6 +187,8 @@ namespace SelmeLin
                 {
                     ShowExceptionError(x, "Carevue C32 Web Service Exception for " + localUrl);
                 }
+                CloseOrAbort(proxy);
+                CloseOrAbort(channelFactory);
                 return WebResult;
             }
 
@@ -227,6 +229,8 @@ namespace SelmeLin
                 {
                     ShowExceptionError(x, "Carevue C32 Web Service Exception for " + localUrl);
                 }
+                CloseOrAbort(proxy);
+                CloseOrAbort(channelFactory);
                 return WebResult;
             }
 
@@ -240,6 +244,10 @@ namespace SelmeLin
                 channelFactory = new ChannelFactory<DocumentRepositoryServiceChannel>(binding);
                 channelFactory.Open();
                 proxy = channelFactory.CreateChannel(endpoint);
+                // the callback ends and closes this request's own channel and factory, which a later call replaces in the fields
+                DocumentRepositoryServiceChannel docProxy = proxy;
+                IChannelFactory<DocumentRepositoryServiceChannel> docFactory = channelFactory;
+                bool requested = false;
 
                 try
                 {
@@ -251,7 +259,9 @@ namespace SelmeLin
                             // generate 
                             currentDocId = docId;
                             docTypeRequested = docType;
-                            asychResult = proxy.BeginGetDocumentById(new GetDocumentByIdRequest(docId, compression_option, escape_xml), new AsyncCallback(this.ProcessC32Information), docId);
+                            asychResult = proxy.BeginGetDocumentById(new GetDocumentByIdRequest(docId, compression_option, escape_xml),
+                                                                     new AsyncCallback(r => this.ProcessC32Information(r, docProxy, docFactory, docType)), docId);
+                            requested = true;
                         }
                         catch (Exception x)
                         {
@@ -263,12 +273,18 @@ namespace SelmeLin
                 {
                     ShowExceptionError(x, "Carevue C32 Web Service Exception for " + localUrl);
                 }
+                if (!requested)     // no callback will close them
+                {
+                    CloseOrAbort(docProxy);
+                    CloseOrAbort(docFactory);
+                }
             }
 
             /// <summary>
-            /// Process the received C32 data. 
+            /// Process the received C32 data of the request made on proxy, from channelFactory, for docTypeRequested.
             /// </summary>
-            private void ProcessC32Information(IAsyncResult result)
+            private void ProcessC32Information(IAsyncResult result, DocumentRepositoryServiceChannel proxy,
+                                               IChannelFactory<DocumentRepositoryServiceChannel> channelFactory, DocumentType docTypeRequested)
             {
                 string docId = (string)result.AsyncState;
                 string err = string.Empty;
@@ -282,7 +298,7 @@ namespace SelmeLin
 
                 try
                 {
-                    GetDocumentByIdResponse rsp = proxy.EndGetDocumentById(asychResult);
+                    GetDocumentByIdResponse rsp = proxy.EndGetDocumentById(result);
 
                     if (null != rsp)
                     {
@@ -549,8 +565,8 @@ namespace SelmeLin
                     BRIRITOR32Traffic.gSession.EventFireLocal("C32Error", docId + "^-1^" + x.Message);
                 }
                 // Terminate the security context for this session - added for .NET version change
-                proxy.Close();
-                channelFactory.Close();
+                CloseOrAbort(proxy);
+                CloseOrAbort(channelFactory);
           }
 
             private string Gunzip(byte[] gzip)
@@ -610,8 +626,8 @@ namespace SelmeLin
                     ShowExceptionError(x, "C32 Log Document Access Exception for " + localUrl);
                 }
                 // Terminate the security context for this session - added for .NET version change
-                proxy.Close();
-                channelFactory.Close();
+                CloseOrAbort(proxy);
+                CloseOrAbort(channelFactory);
             }
 
             /// <summary>
@@ -655,8 +671,8 @@ namespace SelmeLin
                 {
                     ShowExceptionError(x, "C32 Save Document Exception for " + localUrl);
                 }
-                proxy.Close();
-                channelFactory.Close();
+                CloseOrAbort(proxy);
+                CloseOrAbort(channelFactory);
                 return WebResult;
             }
 

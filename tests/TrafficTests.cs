@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -116,6 +117,12 @@ public class TrafficTests : IClassFixture<ServerFixture>
         Assert.StartsWith("<html>", files[1].TrimStart('\uFEFF'));
         Assert.Contains("(ID V1)", files[1]);
         Assert.Contains("&lt;ClinicalDocument&gt;", files[2]);
+
+        // A view started while another is pending: each callback ends its own request, with its own document type.
+        string ccd = traffic.GenerateFullDocumentForPatient("V1").DocumentId, ccr = traffic.GenerateFullDocumentForPatient("V1").DocumentId;
+        traffic.RetrieveDocumentForPatient(ccd, "V1", DocumentType.CCD);
+        Assert.Contains("href=\"CCR-FENLEVEL.xsl\"", View(traffic, ccr, "V1", DocumentType.CCR)[0]);
+        Assert.Contains("href=\"CCD.xsl\"", Written(ccd)[0]);
     }
 
     [Fact]
@@ -182,15 +189,22 @@ public class TrafficTests : IClassFixture<ServerFixture>
         Assert.Contains("Asthma", files[1]);
     }
 
-    // Views the document, waits for C32Data, and gives the decrypted .xml, .html and _Xml-.html files, which it removes.
+    // Views the document and gives what Written gives.
     // The traffic is left open, as a host that shows the document keeps it: the handler closes its proxy after C32Data.
     string[] View(BRIRITOR32Traffic traffic, string docId, string patientId, DocumentType docType)
     {
-        ManualResetEvent fired = new ManualResetEvent(false);
-        session.LocalEvent += (name, data) => fired.Set();
         traffic.RetrieveDocumentForPatient(docId, patientId, docType);
-        Assert.True(fired.WaitOne(TimeSpan.FromSeconds(30)));
-        Assert.Equal(new[] { "C32Data", docId + "^" + docId }, new[] { session.FiredEvents.Last().Key, session.FiredEvents.Last().Value });
+        return Written(docId);
+    }
+
+    // Waits for the view's C32Data, and gives the decrypted .xml, .html and _Xml-.html files, which it removes.
+    string[] Written(string docId)
+    {
+        KeyValuePair<string, string> data = new KeyValuePair<string, string>("C32Data", docId + "^" + docId);
+        Func<bool> fired = () => { lock (session.FiredEvents) return session.FiredEvents.Contains(data); };
+        for (int i = 0; i < 300 && !fired(); i++)
+            Thread.Sleep(100);
+        Assert.True(fired());
 
         string prefix = @"C:\c32\S" + session.SessionID + "_";
         DES des = DES.Create();
