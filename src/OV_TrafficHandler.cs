@@ -302,8 +302,8 @@ namespace SelmeLin
 
                     if (null != rsp)
                     {
-                        string line_ns  = (DocumentType.CCR == docTypeRequested) ? "<?xml-stylesheet type=\"text/xsl\" href=\"CCR-FENLEVEL.xsl\"?>" :
-                                                                                   "<?xml-stylesheet type=\"text/xsl\" href=\"CCD.xsl\"?>";
+                        string stylesheetLine = (DocumentType.CCR == docTypeRequested) ? "<?xml-stylesheet type=\"text/xsl\" href=\"CCR-FENLEVEL.xsl\"?>" :
+                                                                                         "<?xml-stylesheet type=\"text/xsl\" href=\"CCD.xsl\"?>";
                         Type sheetType = (DocumentType.CCR == docTypeRequested) ? typeof(BRIRITOR32Transform.CV_CCRStyleSheet) : typeof(BRIRITOR32Transform.CV_CCDStyleSheet);
                         StringBuilder sb = new StringBuilder((CompressionOption.GZIP == compression_option) ? Gunzip(rsp.@return) : Encoding.UTF8.GetString(rsp.@return));
                         string detailString = sb.ToString().Trim();
@@ -324,12 +324,12 @@ namespace SelmeLin
                         {
                             idx = detailString.IndexOf('>');
                             if (-1 == detailString.IndexOf("<?xml-stylesheet "))
-                                sb.Insert(idx + 1, line_ns);
+                                sb.Insert(idx + 1, stylesheetLine);
                         }
                         else
                         {
                             if (-1 == detailString.IndexOf("<?xml-stylesheet "))
-                                sb.Insert(0, line_ns);
+                                sb.Insert(0, stylesheetLine);
                             if (-1 == detailString.IndexOf("<?xml version="))
                                 sb.Insert(0, "<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
                         }

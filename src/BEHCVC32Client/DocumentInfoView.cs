@@ -9,16 +9,16 @@ namespace SelmeLin.BEHCVC32Client
     public class DocumentInfoView
     {
         private DocumentInformation theBase;
-        private int dps;
+        private int payloadLines;
 
         public DocumentInfoView(DocumentInformation di)
         {
             theBase = di;
-            // dps is parsed once at construction, so later changes to NumberOfPayloadLines are not
+            // payloadLines is parsed once at construction, so later changes to NumberOfPayloadLines are not
             // seen; a null or non-numeric value counts as 0, meaning "not built".
-            if (!int.TryParse(theBase.NumberOfPayloadLines, out dps))
+            if (!int.TryParse(theBase.NumberOfPayloadLines, out payloadLines))
             {
-                dps = 0;
+                payloadLines = 0;
             }
         }
 
@@ -121,7 +121,7 @@ namespace SelmeLin.BEHCVC32Client
             {
                 // Zero or negative payload lines hide the timestamp, so a document that was never
                 // generated shows a placeholder instead of a stale date.
-                if (dps <= 0)
+                if (payloadLines <= 0)
                 {
                     return " --Not built--";
                 }
@@ -163,7 +163,7 @@ namespace SelmeLin.BEHCVC32Client
 
                 // With no payload lines the action is "Build", otherwise "Rebuild", e.g. "12"
                 // lines gives "Rebuild".
-                if (dps <= 0)
+                if (payloadLines <= 0)
                     return "Build";
                 else
                     return "Rebuild";
