@@ -49,15 +49,12 @@ namespace SelmeLin
 
             BasicHttpBinding binding;
             CIA_CSS.ICSS_Session gSession;
-            IAsyncResult asychResult;
             DocumentRepositoryServiceChannel proxy;
             // Added for .NET version change
             IChannelFactory<DocumentRepositoryServiceChannel> channelFactory;
 
             string localUrl;
             string pgmDirectory;
-            string currentDocId = string.Empty;
-            DocumentType docTypeRequested;
 
             private List<EntityRef> entityList = new List<EntityRef>
             { 
@@ -123,7 +120,7 @@ namespace SelmeLin
                 EndpointAddress endpoint = new EndpointAddress(new Uri(url));
                 localUrl = url;
 
-                // Added for .NET version change - new code 1 of 2
+                // Added for .NET version change
                 channelFactory = new ChannelFactory<DocumentRepositoryServiceChannel>(binding);
                 channelFactory.Open();
                 proxy = channelFactory.CreateChannel(endpoint);
@@ -203,7 +200,7 @@ namespace SelmeLin
 
                 EndpointAddress endpoint = new EndpointAddress(new Uri(localUrl));
 
-                // Added for .NET version change - new code 2 of 2
+                // Added for .NET version change
                 channelFactory = new ChannelFactory<DocumentRepositoryServiceChannel>(binding);
                 channelFactory.Open();
                 proxy = channelFactory.CreateChannel(endpoint);
@@ -257,10 +254,8 @@ namespace SelmeLin
                         try
                         {
                             // generate 
-                            currentDocId = docId;
-                            docTypeRequested = docType;
-                            asychResult = proxy.BeginGetDocumentById(new GetDocumentByIdRequest(docId, compression_option, escape_xml),
-                                                                     new AsyncCallback(r => this.ProcessC32Information(r, docProxy, docFactory, docType)), docId);
+                            proxy.BeginGetDocumentById(new GetDocumentByIdRequest(docId, compression_option, escape_xml),
+                                                       new AsyncCallback(r => this.ProcessC32Information(r, docProxy, docFactory, docType)), docId);
                             requested = true;
                         }
                         catch (Exception x)
@@ -599,7 +594,7 @@ namespace SelmeLin
             {
                 EndpointAddress endpoint = new EndpointAddress(new Uri(localUrl));
 
-                // Added for .NET version change - new code 2 of 2
+                // Added for .NET version change
                 channelFactory = new ChannelFactory<DocumentRepositoryServiceChannel>(binding);
                 channelFactory.Open();
                 proxy = channelFactory.CreateChannel(endpoint);
@@ -639,7 +634,7 @@ namespace SelmeLin
 
                 EndpointAddress endpoint = new EndpointAddress(new Uri(localUrl));
 
-                // Added for .NET version change - new code 2 of 2
+                // Added for .NET version change
                 channelFactory = new ChannelFactory<DocumentRepositoryServiceChannel>(binding);
                 channelFactory.Open();
                 proxy = channelFactory.CreateChannel(endpoint);
